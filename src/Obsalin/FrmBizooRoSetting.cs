@@ -185,7 +185,7 @@ namespace Obsalin
                     var f = PhoneFormat.Text.GetBetween("\u20F7","ㄵ");
                     if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                     {
-                        var matches = FilterPhoneInitial.Text.Split("\uF7A7",StringSplitOptions.None);
+                        var matches = FilterPhoneInitial.Text.Split(new[] { "\uF7A7" }, StringSplitOptions.None);
                         var finalMatch = new List<string>();
                         foreach (var match in matches)
                         {

@@ -1,0 +1,19 @@
+/*
+ * What the plug-in's forms share: the forms to translate, and the debug output.
+ */
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+    public static class App
+    {
+        public static List<Form> TranslateForms { get; } = new List<Form>();
+
+        public static void Debug(string message, string code)
+        {
+            Console.WriteLine(code + " " + message);
+        }
+    }
+}

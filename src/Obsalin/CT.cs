@@ -1,0 +1,25 @@
+/*
+ * The texts of the plug-in's forms.
+ */
+using Sunny.UI;
+
+namespace Obsalin
+{
+    public class CT : BaseConfig<CT>
+    {
+        public string Options { get; set; } = "Options";
+        public string Filters { get; set; } = "Filters";
+        public string Login { get; set; } = "Login";
+        public string Username { get; set; } = "Username";
+        public string Password { get; set; } = "Password";
+        public string IsSaveOnlyHasPhone { get; set; } = "Save only leads with a phone number";
+        public string Interval { get; set; } = "Interval";
+        public string GetList { get; set; } = "Get list";
+        public string NextPage { get; set; } = "Next page";
+        public string GetDetail { get; set; } = "Get detail";
+        public string Seconds { get; set; } = "seconds";
+        public string FilterBlockedUrls { get; set; } = "Blocked URLs, one per line";
+        public string ResetDefault { get; set; } = "Reset to default";
+        public string PhoneInitial { get; set; } = "Phone numbers starting with these are saved";
+    }
+}
