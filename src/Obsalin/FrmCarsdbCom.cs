@@ -37,7 +37,7 @@ namespace Obsalin
         {
             Session.IsProcessing = true;
             Session.LastProcess = "Started " + DateTime.Now;
-            Session.LastUpdate = DateTime.Now;
+            Session.LastUpdate = DateTime.UtcNow;
             ShowSession();
         }
 
