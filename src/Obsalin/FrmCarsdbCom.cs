@@ -27,7 +27,7 @@ namespace Obsalin
             LblLastProcess = new UILabel { Location = new Point(10, 10), Size = new Size(380, 23) };
             LblCount = new UILabel { Location = new Point(10, 40), Size = new Size(380, 23) };
             BtnOptions = new UISymbolButton { Location = new Point(10, 75), Size = new Size(150, 28), Text = BaseConfig<CT>.Current.Options };
-            BtnOptions.Click += (s, e) => new FrmBizooRoSetting(Session).ShowDialog();
+            BtnOptions.Click += (s, e) => { using (var dialog = new FrmBizooRoSetting(Session)) dialog.ShowDialog(); };
             Controls.AddRange(new Control[] { LblLastProcess, LblCount, BtnOptions });
             ClientSize = new Size(400, 115);
             ShowSession();
