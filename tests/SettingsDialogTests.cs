@@ -55,15 +55,29 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void ANonNumberIntervalLeavesTheIntervalsAsTheyWere()
+        public void ANonNumberIntervalShowsAnErrorAndLeavesTheSettingsAsTheyWere()
         {
-            var session = new AppSession("demo", "7", new AppSettings { IntervalListMin = 2, IntervalDetailMax = 6 });
+            var session = new AppSession("demo", "7", new AppSettings { Username = "user", IntervalListMin = 2, IntervalDetailMax = 6 });
             var dialog = Open(session);
-            Type(dialog, "IntervalListMin", "x");
-            Type(dialog, "IntervalDetailMax", "9");
+            Type(dialog, "Username", "other");
+            Type(dialog, "IntervalListMin", "3");
+            Type(dialog, "IntervalDetailMax", "x");
+            string error = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (box == null) return;
+                timer.Stop();
+                error = box.Text;
+                box.Close();
+            };
+            timer.Start();
             ((Button)dialog.AcceptButton).PerformClick();
-            Assert.Equal(2, session.Cfg.IntervalListMin);
-            Assert.Equal(6, session.Cfg.IntervalDetailMax);
+            timer.Stop();
+            Assert.Equal(dialog.Text, error);
+            Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+            Assert.Equal(new object[] { "user", 2, 6 }, new object[] { session.Cfg.Username, session.Cfg.IntervalListMin, session.Cfg.IntervalDetailMax });
             dialog.Dispose();
         }
 

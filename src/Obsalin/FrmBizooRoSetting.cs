@@ -1,3 +1,4 @@
+using Mapster;
 using Obsalin;
 using Sunny.UI;
 using System;
@@ -86,6 +87,7 @@ namespace Obsalin
         private void btnOK_Click(object sender, EventArgs e)
         {
             int step = 0;
+            var cfg = Session.Cfg.Adapt<AppSettings>();
             try
             {
                 Session.Cfg.PhoneFormat = PhoneFormat.Text;
@@ -115,11 +117,14 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
 
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
                 App.Debug($"btnOK_Click {step} " + ex.Message, "001");
+                cfg.Adapt(Session.Cfg);
+                DialogResult = DialogResult.None;
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
