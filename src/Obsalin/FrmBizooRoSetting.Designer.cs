@@ -61,7 +61,7 @@ namespace Obsalin
             Put(BtnReset = new UISymbolButton { Height = 28 }, this, 10, 415, 150);
             ClientSize = new Size(460, 475);
 
-            Load += FrmInstagramSetting_Load;
+            Load += FrmBizooRoSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
