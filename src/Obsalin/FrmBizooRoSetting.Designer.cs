@@ -41,17 +41,17 @@ namespace Obsalin
             Put(LblInterval = new UILabel(), TabOptions, 10, 260, 430);
             Put(LblIntervalList = new UILabel(), TabOptions, 20, 288, 120);
             Put(IntervalListMin = new UITextBox(), TabOptions, 150, 288, 50);
-            Put(uiLabel11 = new UILabel(), TabOptions, 205, 288, 15, "-");
+            Put(LblDash1 = new UILabel(), TabOptions, 205, 288, 15, "-");
             Put(IntervalListMax = new UITextBox(), TabOptions, 225, 288, 50);
             Put(LblSecond1 = new UILabel(), TabOptions, 285, 288, 100);
             Put(LblIntervalNextPage = new UILabel(), TabOptions, 20, 316, 120);
             Put(IntervalNextPageMin = new UITextBox(), TabOptions, 150, 316, 50);
-            Put(uiLabel7 = new UILabel(), TabOptions, 205, 316, 15, "-");
+            Put(LblDash2 = new UILabel(), TabOptions, 205, 316, 15, "-");
             Put(IntervalNextPageMax = new UITextBox(), TabOptions, 225, 316, 50);
             Put(LblSecond2 = new UILabel(), TabOptions, 285, 316, 100);
             Put(LblIntervalDetail = new UILabel(), TabOptions, 20, 344, 120);
             Put(IntervalDetailMin = new UITextBox(), TabOptions, 150, 344, 50);
-            Put(uiLabel1 = new UILabel(), TabOptions, 205, 344, 15, "-");
+            Put(LblDash3 = new UILabel(), TabOptions, 205, 344, 15, "-");
             Put(IntervalDetailMax = new UITextBox(), TabOptions, 225, 344, 50);
             Put(LblSecond3 = new UILabel(), TabOptions, 285, 344, 100);
 
