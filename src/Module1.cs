@@ -6,23 +6,22 @@ using System.Text;
 
 internal class Module1
 {
-    public static string SERT(string e, int n)
+    public static string SERT(string text, int key)
     {
         if (System.Reflection.Assembly.GetExecutingAssembly().FullName != System.Reflection.Assembly.GetCallingAssembly().FullName)
         {
             return null;
         }
 
-        StringBuilder x = new StringBuilder();
-        string @as = e;
-        for (int by = 0; by < @as.Length; by++)
+        StringBuilder result = new StringBuilder();
+        for (int i = 0; i < text.Length; i++)
         {
-            char @do = @as[by];
+            char c = text[i];
             // The char cast keeps only the low 16 bits, so only the key's low 16 bits change the
             // output.
-            x.Append((char)(@do ^ n));
+            result.Append((char)(c ^ key));
         }
 
-        return x.ToString();
+        return result.ToString();
     }
 }
